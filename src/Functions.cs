@@ -299,10 +299,10 @@ namespace SpeedDialImageWarlock
 
             Bitmap resizedImage = new Bitmap(canvasWidth, canvasHeight);
             resizedImage.SetResolution(96, 96);
-            // Only a picture at least 440 wide or 360 tall is scaled, by the smaller ratio so it
-            // fits inside the canvas with its aspect kept; smaller pictures keep their size and
-            // are only centred.
-            if (srcWidth >= 440 || srcHeight >= 360)
+            // Only a picture at least as wide or as tall as the canvas is scaled, by the smaller
+            // ratio so it fits inside the canvas with its aspect kept; smaller pictures keep their
+            // size and are only centred.
+            if (srcWidth >= canvasWidth || srcHeight >= canvasHeight)
             {
                 thisWidth = Convert.ToInt32(srcWidth * ratio);
                 thisHeight = Convert.ToInt32(srcHeight * ratio);
@@ -315,9 +315,7 @@ namespace SpeedDialImageWarlock
             {
                 thisWidth = srcWidth;
                 thisHeight = srcHeight;
-                // Integer halves can shift the picture up or left by one pixel; a source larger
-                // than the canvas on one side but under both limits gets a negative offset and is
-                // cropped evenly.
+                // Integer halves can shift the picture up or left by one pixel.
                 leftOffset = (canvasWidth / 2) - (srcWidth / 2);
                 topOffset = (canvasHeight / 2) - (srcHeight / 2);
             }
@@ -357,7 +355,7 @@ namespace SpeedDialImageWarlock
 
             Bitmap resizedImage = new Bitmap(canvasWidth, canvasHeight);
             resizedImage.SetResolution(96, 96);
-            if (srcWidth >= 440 || srcHeight >= 360)
+            if (srcWidth >= canvasWidth || srcHeight >= canvasHeight)
             {
                 thisWidth = Convert.ToInt32(srcWidth * ratio);
                 thisHeight = Convert.ToInt32(srcHeight * ratio);

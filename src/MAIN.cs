@@ -274,8 +274,8 @@ namespace SpeedDialImageWarlock
 					Int16.TryParse(cboImageVertOffset.Text, out vertOffset);
 
 					// The resized file image is cached by its path, so a render only reloads it
-					// when the path text changes. A path that does not exist clears the cache but
-					// leaves the old name, so the check runs again on the next render.
+					// when the path text changes. A path that does not exist clears the cache and
+					// its name, so the picture is loaded again once the path exists.
 					if(cboImageFile.Text != prevImageFromFilename)
 					{
 						if(File.Exists(cboImageFile.Text))
@@ -287,6 +287,7 @@ namespace SpeedDialImageWarlock
 						else
 						{
 							prevImageFromFile = null;
+							prevImageFromFilename = String.Empty;
 						}
 					}
 
@@ -305,11 +306,12 @@ namespace SpeedDialImageWarlock
 						bool resultV = Int16.TryParse(cboImageVertOffset.Text, out vertOffset);
 
 						// The address is stored before loading, so an address whose load throws is
-						// not tried again until the text changes. Any exception in this branch is
-						// dropped and the tile renders without a logo.
+						// not tried again until the text changes, and draws no logo until then. Any
+						// exception in this branch is dropped and the tile renders without a logo.
 						if(cboImageURL.Text != prevImageFromURLAddress)
 						{
 							prevImageFromURLAddress = cboImageURL.Text;
+							prevImageFromURL = null;
 
 							prevImageFromURL = Functions.ResizeImage(Functions.LoadPicture(cboImageURL.Text, System.Net.Cache.HttpRequestCacheLevel.NoCacheNoStore, chkSaveOnLoad.Checked), 400, 300);
 						}
@@ -619,10 +621,10 @@ namespace SpeedDialImageWarlock
 
 						SpeedDialImage.DrawToBitmap(SDImage, this.SpeedDialImage.ClientRectangle);
 
-						// Only the exact lowercase extensions listed below write a file.
+						// Only the extensions listed below write a file, in any case.
 						if(Path.GetExtension(saveFileDialog.FileName).Length > 0)
 						{
-							switch(Path.GetExtension(saveFileDialog.FileName))
+							switch(Path.GetExtension(saveFileDialog.FileName).ToLowerInvariant())
 							{
 								case ".bmp":
 								{

@@ -65,7 +65,7 @@ namespace SpeedDialImageWarlock.Tests
         }
 
         [Fact]
-        public void ResizeImageScalesAPictureFrom440WideByTheSmallerRatioAndCentresIt()
+        public void ResizeImageScalesAPictureAsLargeAsTheCanvasByTheSmallerRatioAndCentresIt()
         {
             string file = UI.PictureFile(880, 600, Color.Red);
             foreach (Image resized in new[] { Functions.ResizeImage(file, 400, 300), Functions.ResizeImage(Image.FromFile(file), 400, 300) })
@@ -80,6 +80,11 @@ namespace SpeedDialImageWarlock.Tests
             using (var bitmap = (Bitmap)Functions.ResizeImage(wide, 400, 300))
                 Assert.Equal(new Rectangle(0, 105, 400, 91), Opaque(bitmap));
             File.Delete(wide);
+
+            string large = UI.PictureFile(420, 330, Color.Red);
+            using (var bitmap = (Bitmap)Functions.ResizeImage(large, 400, 300))
+                Assert.Equal(new Rectangle(9, 0, 382, 300), Opaque(bitmap));
+            File.Delete(large);
         }
 
         static Rectangle Opaque(Bitmap bitmap)

@@ -97,6 +97,10 @@ namespace SpeedDialImageWarlock.Tests
                 UI.Type(main, "cboImageFile", picture + ".missing");
                 UI.Pump(1000);
                 Assert.Equal(Rectangle.Empty, UI.Ink(main, Color.White));
+
+                UI.Type(main, "cboImageFile", picture);
+                UI.Pump(1000);
+                Assert.Equal(new Rectangle(170, 155, 100, 50), UI.Ink(main, Color.White));
             }
             File.Delete(picture);
         }
@@ -122,6 +126,8 @@ namespace SpeedDialImageWarlock.Tests
 
                 address.Text = UI.Serve(picture, 404);
                 UI.Key(address, Keys.Return);
+                Assert.Equal(Rectangle.Empty, UI.Ink(main, Color.White));
+                UI.Type(main, "cboForeColor", "#123");
                 Assert.Equal(Rectangle.Empty, UI.Ink(main, Color.White));
             }
             File.Delete(picture);

@@ -112,12 +112,12 @@ namespace SpeedDialImageWarlock.Tests
         }
 
         [Fact]
-        public void SaveWritesJpegGifAndBitmapByTheExtension()
+        public void SaveWritesEachFormatByItsExtensionInAnyCase()
         {
             using (MAIN main = UI.Show())
             {
                 UI.Type(main, "cboBackColor", "#2080C0");
-                foreach (var format in new[] { new { Extension = ".jpg", Format = ImageFormat.Jpeg }, new { Extension = ".jpeg", Format = ImageFormat.Jpeg }, new { Extension = ".gif", Format = ImageFormat.Gif }, new { Extension = ".bmp", Format = ImageFormat.Bmp } })
+                foreach (var format in new[] { new { Extension = ".jpg", Format = ImageFormat.Jpeg }, new { Extension = ".jpeg", Format = ImageFormat.Jpeg }, new { Extension = ".gif", Format = ImageFormat.Gif }, new { Extension = ".bmp", Format = ImageFormat.Bmp }, new { Extension = ".PNG", Format = ImageFormat.Png } })
                 {
                     string file = Functions.ImagesPath + Guid.NewGuid() + format.Extension;
                     UI.AnswerFileDialog(file);
