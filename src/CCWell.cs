@@ -187,7 +187,7 @@ namespace SpeedDialImageWarlock
 
         [Description("The text shown on the color well.")]
         [Category("Color Chart Well Properties")]
-        [DefaultValue(typeof(string), "")]
+        [DefaultValue(typeof(string), "Gainsboro")]
         public string WellText
         {
             get
@@ -290,9 +290,9 @@ namespace SpeedDialImageWarlock
                     // ratio above 1 and a smaller font.
                     float movement = Math.Max((float)test_size.Width / test_rect.Width, (float)test_size.Height / test_rect.Height);
 
-                    // Dividing by a zero ratio would give an infinite font size, so nothing is
-                    // drawn then.
-                    if (movement > 0)
+                    // Dividing by a zero ratio would give an infinite font size, and an infinite
+                    // ratio from an empty area a zero one, so nothing is drawn then.
+                    if (movement > 0 && !float.IsInfinity(movement))
                     {
                         // The scaled font is always Regular, whatever style Font has, and is
                         // disposed after drawing.
@@ -321,6 +321,7 @@ namespace SpeedDialImageWarlock
                     }
 
                     fore_brush.Dispose();
+                    back_format.Dispose();
                     // Returning here keeps the hex-only branch below from drawing over the text.
                     return;
                 }
@@ -333,22 +334,26 @@ namespace SpeedDialImageWarlock
 
                     float movement = Math.Max((float)test_size.Width / (float)test_rect.Width, (float)test_size.Height / (float)test_rect.Height);
 
-                    using (var font = new Font(Font.FontFamily, Font.SizeInPoints / movement, FontStyle.Regular, GraphicsUnit.Point))
+                    if (movement > 0 && !float.IsInfinity(movement))
                     {
-                        if (Font.SizeInPoints / movement > 14)
+                        using (var font = new Font(Font.FontFamily, Font.SizeInPoints / movement, FontStyle.Regular, GraphicsUnit.Point))
                         {
-                            e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-                        }
-                        else
-                        {
-                            e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-                        }
+                            if (Font.SizeInPoints / movement > 14)
+                            {
+                                e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+                            }
+                            else
+                            {
+                                e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+                            }
 
-                        e.Graphics.DrawString(String.Format("{0}", GetHexColor(WellColor, show_htmlhexpound)), font, fore_brush, test_rect, back_format);
+                            e.Graphics.DrawString(String.Format("{0}", GetHexColor(WellColor, show_htmlhexpound)), font, fore_brush, test_rect, back_format);
+                        }
                     }
-
-                    fore_brush.Dispose();
                 }
+
+                fore_brush.Dispose();
+                back_format.Dispose();
             }
         }
 

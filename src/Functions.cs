@@ -250,16 +250,21 @@ namespace SpeedDialImageWarlock
                 webresponse = (HttpWebResponse)req.GetResponse();
                 // Any failure in creating the request, the download or the decoding is swallowed,
                 // so callers only ever see a null bitmap on error.
-                if ((stream = webresponse.GetResponseStream()) != null) bitmap = new Bitmap(stream);
+                if ((stream = webresponse.GetResponseStream()) != null)
+                {
+                    // GDI+ may need a bitmap's source stream for the bitmap's lifetime, so the
+                    // bitmap reads a copy in memory that stays open with it.
+                    var memory = new MemoryStream();
+                    stream.CopyTo(memory);
+                    bitmap = new Bitmap(memory);
+                }
             }
             catch (Exception)
             {
             }
             finally
             {
-                // Stream and response are closed before the Bitmap is used further; GDI+ may need
-                // its source stream to stay open for the bitmap's lifetime, so the saved image
-                // relies on that stream having been fully read.
+                // Stream and response are closed once the picture is copied into memory.
                 if (stream != null) stream.Close();
                 if (webresponse != null) webresponse.Close();
             }
@@ -430,20 +435,28 @@ namespace SpeedDialImageWarlock
         
         public static float GetScalingFactorX()
         {
-            // The Graphics and its HDC are never released here, so each call leaves one behind.
-            IntPtr hdc = Graphics.FromHwnd(IntPtr.Zero).GetHdc();
+            // The Graphics and its HDC are released before returning.
+            Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+            IntPtr hdc = graphics.GetHdc();
             int logicalScreenWidth = GetDeviceCaps(hdc, (int)DeviceCap.HORZRES);
             // Physical over logical width gives the scaling; for example 2880 desktop pixels
             // against 1920 logical gives 1.5, and a process that is not DPI-aware sees both equal
             // and gets 1.0.
-            return ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPHORZRES) / (float)logicalScreenWidth);
+            float scalingFactor = ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPHORZRES) / (float)logicalScreenWidth);
+            graphics.ReleaseHdc(hdc);
+            graphics.Dispose();
+            return scalingFactor;
         }
 
         public static float GetScalingFactorY()
         {
-            IntPtr hdc = Graphics.FromHwnd(IntPtr.Zero).GetHdc();
+            Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+            IntPtr hdc = graphics.GetHdc();
             int logicalScreenHeight = GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
-            return ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPVERTRES) / (float)logicalScreenHeight);
+            float scalingFactor = ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPVERTRES) / (float)logicalScreenHeight);
+            graphics.ReleaseHdc(hdc);
+            graphics.Dispose();
+            return scalingFactor;
         }
 
         public static Color GetColorAt(int x, int y)

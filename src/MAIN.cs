@@ -261,8 +261,12 @@ namespace SpeedDialImageWarlock
 						// The logo is fitted into 400 x 300 and placed at (20, 30), which centres
 						// it in the 440 x 360 tile: (440 - 400) / 2 = 20 and (360 - 300) / 2 = 30.
 						// An offset that fails to parse stays 0.
-						G.DrawImage(Functions.ResizeImage(Clipboard.GetImage(), 400, 300),
-							(horzOffset + 20), (vertOffset + 30));
+						using(Image ClipboardImage = Clipboard.GetImage())
+						using(Image ResizedImage = Functions.ResizeImage(ClipboardImage, 400, 300))
+						{
+							G.DrawImage(ResizedImage,
+								(horzOffset + 20), (vertOffset + 30));
+						}
 					}
 				}
 				else if(radImageFile.Checked)
@@ -274,10 +278,17 @@ namespace SpeedDialImageWarlock
 					Int16.TryParse(cboImageVertOffset.Text, out vertOffset);
 
 					// The resized file image is cached by its path, so a render only reloads it
-					// when the path text changes. A path that does not exist clears the cache and
-					// its name, so the picture is loaded again once the path exists.
+					// when the path text changes, and the one it replaces is disposed. A path that
+					// does not exist clears the cache and its name, so the picture is loaded again
+					// once the path exists.
 					if(cboImageFile.Text != prevImageFromFilename)
 					{
+						if(prevImageFromFile != null)
+						{
+							prevImageFromFile.Dispose();
+							prevImageFromFile = null;
+						}
+
 						if(File.Exists(cboImageFile.Text))
 						{
 							prevImageFromFilename = cboImageFile.Text;
@@ -311,6 +322,10 @@ namespace SpeedDialImageWarlock
 						if(cboImageURL.Text != prevImageFromURLAddress)
 						{
 							prevImageFromURLAddress = cboImageURL.Text;
+							if(prevImageFromURL != null)
+							{
+								prevImageFromURL.Dispose();
+							}
 							prevImageFromURL = null;
 
 							prevImageFromURL = Functions.ResizeImage(Functions.LoadPicture(cboImageURL.Text, System.Net.Cache.HttpRequestCacheLevel.NoCacheNoStore, chkSaveOnLoad.Checked), 400, 300);
@@ -365,14 +380,20 @@ namespace SpeedDialImageWarlock
 
 							using(Font f = new Font(fontMain.Font.FontFamily, fontMain.Font.SizeInPoints / scaleFactor, fontMain.Font.Style, GraphicsUnit.Point))
 							{
-								G.DrawString(ButtonText, f, new SolidBrush(ForeColor), rect, SF);
+								using(SolidBrush ForeBrush = new SolidBrush(ForeColor))
+								{
+									G.DrawString(ButtonText, f, ForeBrush, rect, SF);
+								}
 							}
 						}
 						else
 						{
 							using(Font f = new Font(fontMain.Font.FontFamily, fontMain.Font.SizeInPoints, fontMain.Font.Style, GraphicsUnit.Point))
 							{
-								G.DrawString(ButtonText, f, new SolidBrush(ForeColor), rect, SF);
+								using(SolidBrush ForeBrush = new SolidBrush(ForeColor))
+								{
+									G.DrawString(ButtonText, f, ForeBrush, rect, SF);
+								}
 							}
 						}
 					}
@@ -387,8 +408,13 @@ namespace SpeedDialImageWarlock
 			finally
 			{
 				// Runs on success and on error, so the preview always shows the newest bitmap,
-				// even one that is only partly drawn.
+				// even one that is only partly drawn; the bitmap it replaces is disposed.
+				Image PreviousImage = this.SpeedDialImage.Image;
 				this.SpeedDialImage.Image = UIImage;
+				if(PreviousImage != null)
+				{
+					PreviousImage.Dispose();
+				}
 				G.Dispose();
 			}
 		}
