@@ -288,7 +288,7 @@ namespace SpeedDialImageWarlock
                     // directions. For example, text measuring 78 by 9 in a 156 by 18 area gives
                     // 0.5, so a 9 pt font is drawn at 18 pt. Text wider than the area gives a
                     // ratio above 1 and a smaller font.
-                    float movement = Math.Max((float)test_size.Width / test_rect.Width, (float)test_size.Height / test_rect.Height);
+                    float movement = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
 
                     // Dividing by a zero ratio would give an infinite font size, and an infinite
                     // ratio from an empty area a zero one, so nothing is drawn then.
@@ -332,7 +332,7 @@ namespace SpeedDialImageWarlock
                 {
                     test_size = e.Graphics.MeasureString(String.Format("{0}", GetHexColor(WellColor, show_htmlhexpound)), Font);
 
-                    float movement = Math.Max((float)test_size.Width / (float)test_rect.Width, (float)test_size.Height / (float)test_rect.Height);
+                    float movement = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
 
                     if (movement > 0 && !float.IsInfinity(movement))
                     {

@@ -245,8 +245,7 @@ namespace SpeedDialImageWarlock
                     }
                     catch { }
                 }
-                var Policy = new HttpRequestCachePolicy(cacheLevel);
-                req.CachePolicy = Policy;
+                req.CachePolicy = new HttpRequestCachePolicy(cacheLevel);
                 webresponse = (HttpWebResponse)req.GetResponse();
                 // Any failure in creating the request, the download or the decoding is swallowed,
                 // so callers only ever see a null bitmap on error.
@@ -342,9 +341,8 @@ namespace SpeedDialImageWarlock
         /// Same fitting as the file overload, but for an image already in memory, such as one
         /// returned by LoadPicture.
         /// </summary>
-        public static Image ResizeImage(Image URLImage, int canvasWidth, int canvasHeight)
+        public static Image ResizeImage(Image image, int canvasWidth, int canvasHeight)
         {
-            Image image = URLImage;
             int srcWidth = image.Width;
             int srcHeight = image.Height;
 
@@ -442,7 +440,7 @@ namespace SpeedDialImageWarlock
             // Physical over logical width gives the scaling; for example 2880 desktop pixels
             // against 1920 logical gives 1.5, and a process that is not DPI-aware sees both equal
             // and gets 1.0.
-            float scalingFactor = ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPHORZRES) / (float)logicalScreenWidth);
+            float scalingFactor = (float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPHORZRES) / logicalScreenWidth;
             graphics.ReleaseHdc(hdc);
             graphics.Dispose();
             return scalingFactor;
@@ -453,7 +451,7 @@ namespace SpeedDialImageWarlock
             Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
             IntPtr hdc = graphics.GetHdc();
             int logicalScreenHeight = GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
-            float scalingFactor = ((float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPVERTRES) / (float)logicalScreenHeight);
+            float scalingFactor = (float)GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPVERTRES) / logicalScreenHeight;
             graphics.ReleaseHdc(hdc);
             graphics.Dispose();
             return scalingFactor;
