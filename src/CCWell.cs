@@ -288,19 +288,19 @@ namespace SpeedDialImageWarlock
                     // directions. For example, text measuring 78 by 9 in a 156 by 18 area gives
                     // 0.5, so a 9 pt font is drawn at 18 pt. Text wider than the area gives a
                     // ratio above 1 and a smaller font.
-                    float movement = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
+                    float scale_factor = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
 
                     // Dividing by a zero ratio would give an infinite font size, and an infinite
                     // ratio from an empty area a zero one, so nothing is drawn then.
-                    if (movement > 0 && !float.IsInfinity(movement))
+                    if (scale_factor > 0 && !float.IsInfinity(scale_factor))
                     {
                         // The scaled font is always Regular, whatever style Font has, and is
                         // disposed after drawing.
-                        using (var font = new Font(Font.FontFamily, Font.SizeInPoints / movement, FontStyle.Regular, GraphicsUnit.Point))
+                        using (var font = new Font(Font.FontFamily, Font.SizeInPoints / scale_factor, FontStyle.Regular, GraphicsUnit.Point))
                         {
                             // Above 14 pt, grid-fitted antialiasing is used; at or below it,
                             // ClearType.
-                            if (Font.SizeInPoints / movement > 14)
+                            if (Font.SizeInPoints / scale_factor > 14)
                             {
                                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                             }
@@ -332,13 +332,13 @@ namespace SpeedDialImageWarlock
                 {
                     test_size = e.Graphics.MeasureString(String.Format("{0}", GetHexColor(WellColor, show_htmlhexpound)), Font);
 
-                    float movement = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
+                    float scale_factor = Math.Max(test_size.Width / test_rect.Width, test_size.Height / test_rect.Height);
 
-                    if (movement > 0 && !float.IsInfinity(movement))
+                    if (scale_factor > 0 && !float.IsInfinity(scale_factor))
                     {
-                        using (var font = new Font(Font.FontFamily, Font.SizeInPoints / movement, FontStyle.Regular, GraphicsUnit.Point))
+                        using (var font = new Font(Font.FontFamily, Font.SizeInPoints / scale_factor, FontStyle.Regular, GraphicsUnit.Point))
                         {
-                            if (Font.SizeInPoints / movement > 14)
+                            if (Font.SizeInPoints / scale_factor > 14)
                             {
                                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                             }
@@ -359,21 +359,21 @@ namespace SpeedDialImageWarlock
 
         protected Color ContrastColor(Color color)
         {
-            int count = 0;
-            // Weights 0.299, 0.587 and 0.114 give perceived brightness, and test is its inverse on
-            // a 0 to 1 scale. Gainsboro (220, 220, 220) gives about 0.14, so text is black; navy
-            // (0, 0, 128) gives about 0.94, so text is white.
-            double test = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
-            if (test < 0.5)
+            int shade = 0;
+            // Weights 0.299, 0.587 and 0.114 give perceived brightness, and darkness is its
+            // inverse on a 0 to 1 scale. Gainsboro (220, 220, 220) gives about 0.14, so text is
+            // black; navy (0, 0, 128) gives about 0.94, so text is white.
+            double darkness = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
+            if (darkness < 0.5)
             {
-                count = 0;
+                shade = 0;
             }
             else
             {
-                count = 255;
+                shade = 255;
             }
             // Only pure black or pure white is returned, fully opaque.
-            return Color.FromArgb(count, count, count);
+            return Color.FromArgb(shade, shade, shade);
         }
 
         //returns the hexidecimal value of a color

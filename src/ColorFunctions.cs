@@ -12,19 +12,19 @@ namespace SpeedDialImageWarlock
     {
         public static Color ContrastColor(Color color)
         {
-            int count = 0;
+            int shade = 0;
             // Same rule as CCWell.ContrastColor: black on light colours, white on dark, split at
             // mid brightness. Keep the two in step.
-            double test = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
-            if (test < 0.5)
+            double darkness = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
+            if (darkness < 0.5)
             {
-                count = 0;
+                shade = 0;
             }
             else
             {
-                count = 255;
+                shade = 255;
             }
-            return Color.FromArgb(count, count, count);
+            return Color.FromArgb(shade, shade, shade);
         }
 
         public static string FullHexColor(Color LabelColor)
